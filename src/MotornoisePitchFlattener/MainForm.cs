@@ -9,8 +9,182 @@ using System.Runtime.InteropServices;
 using System.Media;
 using Microsoft.VisualBasic.FileIO;
 using BveTool;
+using MyFileIO;
 namespace MotornoisePitchFlattener
 {
+    /// <summary>メインウィンドウ。設定をMpfMainに渡し、加工・保存・一括処理をBackgroundWorkerで実行する。</summary>
+    public partial class Form1 : Form
+    {
+        private MpfMain mpf;
+        private bool loaded;
+
+        public Form1()
+        {
+            InitializeComponent();
+            mpf = new MpfMain(this);
+            mpf.OnStatusChange += mpf_OnStatusChange;
+            previewWorker.DoWork += mpf.SingleWaveModify;
+            saveWorker.DoWork += mpf.SingleWaveModifyAndSave;
+            batchWorker.DoWork += mpf.MultipleWaveModify;
+            interpolationComboBox.SelectedIndex = 0;
+            setting_Changed(this, EventArgs.Empty);
+            setBusy(false);
+        }
+
+        /// <summary>スペクトログラム上のカーソル位置の時刻と周波数をステータスバーに表示する。</summary>
+        public void AddShowSpectrogramEvent(SpectrogramForm spectrogram)
+        {
+            spectrogram.CursorInfoChanged += (sender, e) => { cursorStatusLabel.Text = e.Str; };
+        }
+
+        //画面の設定をMpfMainに渡す
+        private void setting_Changed(object sender, EventArgs e)
+        {
+            double octave = Math.Log((double)endFreqNumericUpDown.Value / (double)startFreqNumericUpDown.Value, 2);
+            octaveLabel.Text = octave.ToString("0.000");
+            mpf.StartFreq = (int)startFreqNumericUpDown.Value;
+            mpf.EndFreq = (int)endFreqNumericUpDown.Value;
+            mpf.OctaveDiff = octave;
+            mpf.Lanczos = new int[] { 0, 3, 4 }[interpolationComboBox.SelectedIndex];
+            mpf.Loop = loopCheckBox.Checked;
+            mpf.AddParamsToFileName = addParamsCheckBox.Checked;
+            mpf.IgnoreOverwriteConfirm = ignoreOverwriteCheckBox.Checked;
+            mpf.NotUseSaveDilog = notUseSaveDialogCheckBox.Checked;
+        }
+
+        private void setBusy(bool busy)
+        {
+            AllowDrop = !busy;
+            settingGroupBox.Enabled = !busy;
+            listenButton.Enabled = !busy && loaded;
+            stopButton.Enabled = loaded;
+            saveButton.Enabled = !busy && loaded;
+            clipboardButton.Enabled = loaded;
+            progressBar.Value = 0;
+        }
+
+        private void mpf_OnStatusChange(object sender, StatusEventArgs e)
+        {
+            switch (e.CurrentStatus)
+            {
+                case StatusEventArgs.Status.Load:
+                    loaded = true;
+                    setBusy(false);
+                    statusLabel.Text = Path.GetFileName(e.Path) + "を読み込みました。";
+                    break;
+                case StatusEventArgs.Status.StartBatch:
+                    setBusy(true);
+                    statusLabel.Text = "一括処理を開始します。";
+                    batchWorker.RunWorkerAsync();
+                    break;
+                case StatusEventArgs.Status.EndBatch:
+                    // 一括処理で置き換わったパラメータを画面の値に戻す
+                    setting_Changed(this, EventArgs.Empty);
+                    setBusy(false);
+                    statusLabel.Text = "一括処理が完了しました。";
+                    break;
+            }
+        }
+
+        private void Form1_DragEnter(object sender, DragEventArgs e)
+        {
+            FilePathManager.FileListDragEnter(e);
+        }
+
+        private void Form1_DragDrop(object sender, DragEventArgs e)
+        {
+            mpf.LoadFromPath(FilePathManager.FileListDragDrop(e)[0]);
+        }
+
+        private void listenButton_Click(object sender, EventArgs e)
+        {
+            mpf.Stop();
+            setBusy(true);
+            statusLabel.Text = "加工中…";
+            previewWorker.RunWorkerAsync();
+        }
+
+        private void stopButton_Click(object sender, EventArgs e)
+        {
+            mpf.Stop();
+        }
+
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            string path = mpf.CreateSaveFileName();
+            if (!notUseSaveDialogCheckBox.Checked)
+            {
+                saveFileDialog.InitialDirectory = Path.GetDirectoryName(path);
+                saveFileDialog.FileName = Path.GetFileName(path);
+                if (saveFileDialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                path = saveFileDialog.FileName;
+            }
+            if (!mpf.OverWrite(path))
+                return;
+            setBusy(true);
+            statusLabel.Text = "保存中…";
+            saveWorker.RunWorkerAsync(path);
+        }
+
+        private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            // 一括処理は-1と処理中のファイル名を通知する
+            if (e.ProgressPercentage < 0)
+                statusLabel.Text = Path.GetFileName((string)e.UserState) + "を処理中…";
+            else
+                progressBar.Value = Math.Min(e.ProgressPercentage, 100);
+        }
+
+        private void previewWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            setBusy(false);
+            statusLabel.Text = "試聴中";
+            mpf.UpdateSpectrogram();
+            mpf.Listen();
+        }
+
+        private void saveWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            setBusy(false);
+            statusLabel.Text = e.Result + "に保存しました。";
+        }
+
+        private void batchWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            mpf_OnStatusChange(this, new StatusEventArgs(null, StatusEventArgs.Status.EndBatch));
+        }
+
+        private void spectrogramButton_Click(object sender, EventArgs e)
+        {
+            mpf.ShowSpectrogram();
+        }
+
+        private void clipboardButton_Click(object sender, EventArgs e)
+        {
+            mpf.SetBatchSettingToClipboard();
+            statusLabel.Text = "一括処理用の設定をクリップボードにコピーしました。";
+        }
+
+        private void helpButton_Click(object sender, EventArgs e)
+        {
+            HelpComponent.ShowOfflineHelp(this, Path.Combine(Application.StartupPath, "README.md"));
+        }
+
+        private void versionButton_Click(object sender, EventArgs e)
+        {
+            using (HelpComponent help = new HelpComponent())
+                help.ShowVersionInfo(this);
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (loaded)
+                mpf.Stop();
+            mpf.CloseSpectrogram();
+        }
+    }
+
     /// <summary>
     /// Draws at most one vertical and one horizontal inverted line on Bitmap and remembers where
     /// they are so they can be erased by inverting again.

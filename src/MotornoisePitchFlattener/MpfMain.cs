@@ -89,8 +89,8 @@ namespace MotornoisePitchFlattener
             currentParams.EndFreq = 300;
             currentParams.LanczosParam = 0;
             
-            // prevParams starts as the same object as currentParams, so the first Modify sees them
-            // as equal unless a setter has changed a value since.
+            // prevParams starts as a copy of currentParams, so the first Modify sees them as equal
+            // unless a setter or a load has changed a value since.
             prevParams = currentParams;
             
             // An empty handler is attached so statusChanged is never null when LoadFromPath raises
@@ -201,7 +201,8 @@ namespace MotornoisePitchFlattener
             // save does not recompute.
             if (!currentParams.Equals(prevParams))
             {
-                // This assigns a reference, not a copy; later setter calls change prevParams too.
+                // ModifyParams is a struct: this copies the values, so later setter calls leave
+                // prevParams as it is.
                 prevParams = currentParams;
                 convertedWave = inputWave.FastModify(currentParams, bw);
                 loopingWave = convertedWave.MakeLoop();
@@ -332,8 +333,8 @@ namespace MotornoisePitchFlattener
         
         public void CsvParse(string path)
         {
-            // A single ModifyParams instance is reused for every row, so each Add stores the same
-            // object and all entries hold the last row's values.
+            // ModifyParams is a struct, so each Add stores a copy of the row's values even though
+            // one variable is reused for every row.
             ModifyParams prm = new ModifyParams();
             prm.LanczosParam = currentParams.LanczosParam;
             batchParams = new List<ModifyParams>();
