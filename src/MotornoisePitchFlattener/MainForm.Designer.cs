@@ -324,7 +324,7 @@ namespace MotornoisePitchFlattener
             // 
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Size = new System.Drawing.Size(369, 17);
-            this.statusLabel.Text = "WAVファイルまたは一括処理用のCSVファイルをドロップしてください。";
+            this.statusLabel.Text = "WAVまたはCSVファイルをドロップしてください。";
             this.statusLabel.Spring = true;
             this.statusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 

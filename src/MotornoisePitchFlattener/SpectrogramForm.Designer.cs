@@ -28,7 +28,7 @@ namespace MotornoisePitchFlattener
         /// </summary>
         private void InitializeComponent()
         {
-            this.settingPanel = new System.Windows.Forms.Panel();
+            this.settingPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.fftSampleLabel = new System.Windows.Forms.Label();
             this.fftSampleComboBox = new System.Windows.Forms.ComboBox();
             this.overlapLabel = new System.Windows.Forms.Label();
@@ -37,7 +37,6 @@ namespace MotornoisePitchFlattener
             this.windowComboBox = new System.Windows.Forms.ComboBox();
             this.channelLabel = new System.Windows.Forms.Label();
             this.channelComboBox = new System.Windows.Forms.ComboBox();
-            this.colorButton = new System.Windows.Forms.Button();
             this.brightnessLabel = new System.Windows.Forms.Label();
             this.brightnessNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.dynamicRangeLabel = new System.Windows.Forms.Label();
@@ -48,6 +47,7 @@ namespace MotornoisePitchFlattener
             this.horizontalScaleNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.verticalScaleLabel = new System.Windows.Forms.Label();
             this.verticalScaleNumericUpDown = new System.Windows.Forms.NumericUpDown();
+            this.colorButton = new System.Windows.Forms.Button();
             this.scrollPanel = new BveTool.ScrollPanel();
             this.pictureBox = new System.Windows.Forms.PictureBox();
             this.settingPanel.SuspendLayout();
@@ -62,6 +62,7 @@ namespace MotornoisePitchFlattener
             // 
             // settingPanel
             // 
+            this.settingPanel.AutoSize = true;
             this.settingPanel.Controls.Add(this.fftSampleLabel);
             this.settingPanel.Controls.Add(this.fftSampleComboBox);
             this.settingPanel.Controls.Add(this.overlapLabel);
@@ -70,7 +71,6 @@ namespace MotornoisePitchFlattener
             this.settingPanel.Controls.Add(this.windowComboBox);
             this.settingPanel.Controls.Add(this.channelLabel);
             this.settingPanel.Controls.Add(this.channelComboBox);
-            this.settingPanel.Controls.Add(this.colorButton);
             this.settingPanel.Controls.Add(this.brightnessLabel);
             this.settingPanel.Controls.Add(this.brightnessNumericUpDown);
             this.settingPanel.Controls.Add(this.dynamicRangeLabel);
@@ -81,16 +81,17 @@ namespace MotornoisePitchFlattener
             this.settingPanel.Controls.Add(this.horizontalScaleNumericUpDown);
             this.settingPanel.Controls.Add(this.verticalScaleLabel);
             this.settingPanel.Controls.Add(this.verticalScaleNumericUpDown);
+            this.settingPanel.Controls.Add(this.colorButton);
             this.settingPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.settingPanel.Location = new System.Drawing.Point(0, 0);
             this.settingPanel.Name = "settingPanel";
-            this.settingPanel.Size = new System.Drawing.Size(624, 58);
+            this.settingPanel.Size = new System.Drawing.Size(624, 62);
             this.settingPanel.TabIndex = 0;
             // 
             // fftSampleLabel
             // 
+            this.fftSampleLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.fftSampleLabel.AutoSize = true;
-            this.fftSampleLabel.Location = new System.Drawing.Point(6, 10);
             this.fftSampleLabel.Name = "fftSampleLabel";
             this.fftSampleLabel.Size = new System.Drawing.Size(77, 12);
             this.fftSampleLabel.TabIndex = 0;
@@ -108,7 +109,6 @@ namespace MotornoisePitchFlattener
             "4096",
             "8192",
             "16384"});
-            this.fftSampleComboBox.Location = new System.Drawing.Point(88, 6);
             this.fftSampleComboBox.Name = "fftSampleComboBox";
             this.fftSampleComboBox.Size = new System.Drawing.Size(65, 20);
             this.fftSampleComboBox.TabIndex = 1;
@@ -116,8 +116,8 @@ namespace MotornoisePitchFlattener
             // 
             // overlapLabel
             // 
+            this.overlapLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.overlapLabel.AutoSize = true;
-            this.overlapLabel.Location = new System.Drawing.Point(160, 10);
             this.overlapLabel.Name = "overlapLabel";
             this.overlapLabel.Size = new System.Drawing.Size(77, 12);
             this.overlapLabel.TabIndex = 2;
@@ -132,7 +132,6 @@ namespace MotornoisePitchFlattener
             "2",
             "4",
             "8"});
-            this.overlapComboBox.Location = new System.Drawing.Point(240, 6);
             this.overlapComboBox.Name = "overlapComboBox";
             this.overlapComboBox.Size = new System.Drawing.Size(45, 20);
             this.overlapComboBox.TabIndex = 3;
@@ -140,8 +139,8 @@ namespace MotornoisePitchFlattener
             // 
             // windowLabel
             // 
+            this.windowLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.windowLabel.AutoSize = true;
-            this.windowLabel.Location = new System.Drawing.Point(292, 10);
             this.windowLabel.Name = "windowLabel";
             this.windowLabel.Size = new System.Drawing.Size(41, 12);
             this.windowLabel.TabIndex = 4;
@@ -156,7 +155,6 @@ namespace MotornoisePitchFlattener
             "ハン",
             "ハミング",
             "ブラックマン"});
-            this.windowComboBox.Location = new System.Drawing.Point(336, 6);
             this.windowComboBox.Name = "windowComboBox";
             this.windowComboBox.Size = new System.Drawing.Size(90, 20);
             this.windowComboBox.TabIndex = 5;
@@ -164,8 +162,8 @@ namespace MotornoisePitchFlattener
             // 
             // channelLabel
             // 
+            this.channelLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.channelLabel.AutoSize = true;
-            this.channelLabel.Location = new System.Drawing.Point(434, 10);
             this.channelLabel.Name = "channelLabel";
             this.channelLabel.Size = new System.Drawing.Size(53, 12);
             this.channelLabel.TabIndex = 6;
@@ -178,29 +176,18 @@ namespace MotornoisePitchFlattener
             this.channelComboBox.Items.AddRange(new object[] {
             "L",
             "R"});
-            this.channelComboBox.Location = new System.Drawing.Point(490, 6);
             this.channelComboBox.Name = "channelComboBox";
             this.channelComboBox.Size = new System.Drawing.Size(45, 20);
             this.channelComboBox.TabIndex = 7;
             this.channelComboBox.SelectedIndexChanged += new System.EventHandler(this.setting_Changed);
             // 
-            // colorButton
-            // 
-            this.colorButton.Location = new System.Drawing.Point(544, 5);
-            this.colorButton.Name = "colorButton";
-            this.colorButton.Size = new System.Drawing.Size(75, 23);
-            this.colorButton.TabIndex = 8;
-            this.colorButton.Text = "色設定";
-            this.colorButton.UseVisualStyleBackColor = true;
-            this.colorButton.Click += new System.EventHandler(this.colorButton_Click);
-            // 
             // brightnessLabel
             // 
+            this.brightnessLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.brightnessLabel.AutoSize = true;
-            this.brightnessLabel.Location = new System.Drawing.Point(6, 36);
             this.brightnessLabel.Name = "brightnessLabel";
             this.brightnessLabel.Size = new System.Drawing.Size(41, 12);
-            this.brightnessLabel.TabIndex = 9;
+            this.brightnessLabel.TabIndex = 8;
             this.brightnessLabel.Text = "明るさ";
             // 
             // brightnessNumericUpDown
@@ -221,10 +208,9 @@ namespace MotornoisePitchFlattener
                 0,
                 0,
                 -2147483648});
-            this.brightnessNumericUpDown.Location = new System.Drawing.Point(50, 32);
             this.brightnessNumericUpDown.Name = "brightnessNumericUpDown";
             this.brightnessNumericUpDown.Size = new System.Drawing.Size(55, 19);
-            this.brightnessNumericUpDown.TabIndex = 10;
+            this.brightnessNumericUpDown.TabIndex = 9;
             this.brightnessNumericUpDown.Value = new decimal(new int[] {
                 5,
                 0,
@@ -234,11 +220,11 @@ namespace MotornoisePitchFlattener
             // 
             // dynamicRangeLabel
             // 
+            this.dynamicRangeLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.dynamicRangeLabel.AutoSize = true;
-            this.dynamicRangeLabel.Location = new System.Drawing.Point(112, 36);
             this.dynamicRangeLabel.Name = "dynamicRangeLabel";
             this.dynamicRangeLabel.Size = new System.Drawing.Size(101, 12);
-            this.dynamicRangeLabel.TabIndex = 11;
+            this.dynamicRangeLabel.TabIndex = 10;
             this.dynamicRangeLabel.Text = "ダイナミックレンジ";
             // 
             // dynamicRangeNumericUpDown
@@ -259,10 +245,9 @@ namespace MotornoisePitchFlattener
                 0,
                 0,
                 65536});
-            this.dynamicRangeNumericUpDown.Location = new System.Drawing.Point(216, 32);
             this.dynamicRangeNumericUpDown.Name = "dynamicRangeNumericUpDown";
             this.dynamicRangeNumericUpDown.Size = new System.Drawing.Size(55, 19);
-            this.dynamicRangeNumericUpDown.TabIndex = 12;
+            this.dynamicRangeNumericUpDown.TabIndex = 11;
             this.dynamicRangeNumericUpDown.Value = new decimal(new int[] {
                 3,
                 0,
@@ -272,11 +257,11 @@ namespace MotornoisePitchFlattener
             // 
             // gammaLabel
             // 
+            this.gammaLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.gammaLabel.AutoSize = true;
-            this.gammaLabel.Location = new System.Drawing.Point(278, 36);
             this.gammaLabel.Name = "gammaLabel";
             this.gammaLabel.Size = new System.Drawing.Size(35, 12);
-            this.gammaLabel.TabIndex = 13;
+            this.gammaLabel.TabIndex = 12;
             this.gammaLabel.Text = "ガンマ";
             // 
             // gammaNumericUpDown
@@ -297,10 +282,9 @@ namespace MotornoisePitchFlattener
                 0,
                 0,
                 65536});
-            this.gammaNumericUpDown.Location = new System.Drawing.Point(316, 32);
             this.gammaNumericUpDown.Name = "gammaNumericUpDown";
             this.gammaNumericUpDown.Size = new System.Drawing.Size(55, 19);
-            this.gammaNumericUpDown.TabIndex = 14;
+            this.gammaNumericUpDown.TabIndex = 13;
             this.gammaNumericUpDown.Value = new decimal(new int[] {
                 5,
                 0,
@@ -310,11 +294,11 @@ namespace MotornoisePitchFlattener
             // 
             // horizontalScaleLabel
             // 
+            this.horizontalScaleLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.horizontalScaleLabel.AutoSize = true;
-            this.horizontalScaleLabel.Location = new System.Drawing.Point(378, 36);
             this.horizontalScaleLabel.Name = "horizontalScaleLabel";
             this.horizontalScaleLabel.Size = new System.Drawing.Size(41, 12);
-            this.horizontalScaleLabel.TabIndex = 15;
+            this.horizontalScaleLabel.TabIndex = 14;
             this.horizontalScaleLabel.Text = "横倍率";
             // 
             // horizontalScaleNumericUpDown
@@ -329,10 +313,9 @@ namespace MotornoisePitchFlattener
                 0,
                 0,
                 0});
-            this.horizontalScaleNumericUpDown.Location = new System.Drawing.Point(422, 32);
             this.horizontalScaleNumericUpDown.Name = "horizontalScaleNumericUpDown";
             this.horizontalScaleNumericUpDown.Size = new System.Drawing.Size(45, 19);
-            this.horizontalScaleNumericUpDown.TabIndex = 16;
+            this.horizontalScaleNumericUpDown.TabIndex = 15;
             this.horizontalScaleNumericUpDown.Value = new decimal(new int[] {
                 2,
                 0,
@@ -342,11 +325,11 @@ namespace MotornoisePitchFlattener
             // 
             // verticalScaleLabel
             // 
+            this.verticalScaleLabel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.verticalScaleLabel.AutoSize = true;
-            this.verticalScaleLabel.Location = new System.Drawing.Point(474, 36);
             this.verticalScaleLabel.Name = "verticalScaleLabel";
             this.verticalScaleLabel.Size = new System.Drawing.Size(41, 12);
-            this.verticalScaleLabel.TabIndex = 17;
+            this.verticalScaleLabel.TabIndex = 16;
             this.verticalScaleLabel.Text = "縦倍率";
             // 
             // verticalScaleNumericUpDown
@@ -361,16 +344,24 @@ namespace MotornoisePitchFlattener
                 0,
                 0,
                 0});
-            this.verticalScaleNumericUpDown.Location = new System.Drawing.Point(518, 32);
             this.verticalScaleNumericUpDown.Name = "verticalScaleNumericUpDown";
             this.verticalScaleNumericUpDown.Size = new System.Drawing.Size(45, 19);
-            this.verticalScaleNumericUpDown.TabIndex = 18;
+            this.verticalScaleNumericUpDown.TabIndex = 17;
             this.verticalScaleNumericUpDown.Value = new decimal(new int[] {
                 2,
                 0,
                 0,
                 0});
             this.verticalScaleNumericUpDown.ValueChanged += new System.EventHandler(this.setting_Changed);
+            // 
+            // colorButton
+            // 
+            this.colorButton.Name = "colorButton";
+            this.colorButton.Size = new System.Drawing.Size(75, 23);
+            this.colorButton.TabIndex = 18;
+            this.colorButton.Text = "色設定";
+            this.colorButton.UseVisualStyleBackColor = true;
+            this.colorButton.Click += new System.EventHandler(this.colorButton_Click);
             // 
             // scrollPanel
             // 
@@ -380,9 +371,10 @@ namespace MotornoisePitchFlattener
             this.scrollPanel.Controls.Add(this.pictureBox);
             this.scrollPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.scrollPanel.Increment = 10;
-            this.scrollPanel.Location = new System.Drawing.Point(0, 58);
+            this.scrollPanel.MouseEnter += new System.EventHandler(this.pictureBox_MouseEnter);
+            this.scrollPanel.Location = new System.Drawing.Point(0, 62);
             this.scrollPanel.Name = "scrollPanel";
-            this.scrollPanel.Size = new System.Drawing.Size(624, 383);
+            this.scrollPanel.Size = new System.Drawing.Size(624, 379);
             this.scrollPanel.TabIndex = 1;
             // 
             // pictureBox
@@ -420,12 +412,13 @@ namespace MotornoisePitchFlattener
             this.scrollPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
 
-        private System.Windows.Forms.Panel settingPanel;
+        private System.Windows.Forms.FlowLayoutPanel settingPanel;
         private System.Windows.Forms.Label fftSampleLabel;
         private System.Windows.Forms.ComboBox fftSampleComboBox;
         private System.Windows.Forms.Label overlapLabel;
@@ -434,7 +427,6 @@ namespace MotornoisePitchFlattener
         private System.Windows.Forms.ComboBox windowComboBox;
         private System.Windows.Forms.Label channelLabel;
         private System.Windows.Forms.ComboBox channelComboBox;
-        private System.Windows.Forms.Button colorButton;
         private System.Windows.Forms.Label brightnessLabel;
         private System.Windows.Forms.NumericUpDown brightnessNumericUpDown;
         private System.Windows.Forms.Label dynamicRangeLabel;
@@ -445,6 +437,7 @@ namespace MotornoisePitchFlattener
         private System.Windows.Forms.NumericUpDown horizontalScaleNumericUpDown;
         private System.Windows.Forms.Label verticalScaleLabel;
         private System.Windows.Forms.NumericUpDown verticalScaleNumericUpDown;
+        private System.Windows.Forms.Button colorButton;
         private BveTool.ScrollPanel scrollPanel;
         private System.Windows.Forms.PictureBox pictureBox;
     }

@@ -56,9 +56,9 @@ namespace MotornoisePitchFlattener
 
         internal void Show(WaveModifier wave)
         {
+            Show();
             this.wave = wave;
             redraw();
-            Show();
         }
 
         public void Clear()
@@ -73,6 +73,8 @@ namespace MotornoisePitchFlattener
             Image old = pictureBox.Image;
             xorLine.Bitmap = (wave == null) ? null : CreateSpectrogram(wave);
             pictureBox.Image = xorLine.Bitmap;
+            // 低い周波数が見えるように一番下までスクロールする
+            scrollPanel.AutoScrollPosition = new Point(-scrollPanel.AutoScrollPosition.X, pictureBox.Height);
             if (old != null)
                 old.Dispose();
         }
@@ -206,7 +208,7 @@ namespace MotornoisePitchFlattener
             }
         }
 
-        // ホイールでスクロールできるようにパネルにフォーカスを移す
+        // ホイールでスクロールできるように、マウスが乗ったらパネルにフォーカスを移す
         private void pictureBox_MouseEnter(object sender, EventArgs e)
         {
             scrollPanel.Focus();
