@@ -426,6 +426,9 @@ namespace BveTool
         /// </summary>
         public void ShowVersionInfo(Control owner)
         {
+            // Turning AutoSize off before sizing lets the label keep the fixed 280 width so its
+            // centered text lines up with the others.
+            this.versionLabel.AutoSize = false;
             this.Size = new Size(320, 160);
             this.titleLabel.Size = new Size(280, 23);
             this.versionLabel.Size = new Size(280, 23);
@@ -438,9 +441,6 @@ namespace BveTool
             this.versionLabel.TextAlign = ContentAlignment.MiddleCenter;
             this.copyrightLabel.TextAlign = ContentAlignment.MiddleCenter;
 
-            // Turning AutoSize off lets the label keep the fixed 280 width so its centered text
-            // lines up with the others.
-            this.versionLabel.AutoSize = false;
             this.textBox.Visible = false;
 
             // バージョン情報取得
