@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MotornoisePitchFlattener.Tests
@@ -25,6 +26,20 @@ namespace MotornoisePitchFlattener.Tests
                 mpf.EndFreq = 1500;
                 TestWave.Run(mpf.SingleWaveModifyAndSave, savePath);
                 Assert.Equal(TestWave.Expected(source, 1000, 1500).LeftWaveData, TestWave.Left(savePath));
+            }
+        }
+
+        [Fact]
+        public void BatchLineOfTheCurrentFileGoesToTheClipboard()
+        {
+            string source = TestWave.Chirp(Path.Combine(TestWave.NewFolder(), "motor.wav"), 1000, 2000);
+            using (Form1 form = new Form1())
+            {
+                MpfMain mpf = new MpfMain(form);
+                Assert.True(mpf.LoadFromPath(source));
+                mpf.OctaveDiff = 0.5;
+                mpf.SetBatchSettingToClipboard();
+                Assert.Equal(source + ",0.500\r\n", Clipboard.GetText());
             }
         }
 
