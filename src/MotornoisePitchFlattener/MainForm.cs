@@ -73,6 +73,8 @@ namespace MotornoisePitchFlattener
                     statusLabel.Text = Path.GetFileName(e.Path) + "を読み込みました。";
                     break;
                 case StatusEventArgs.Status.StartBatch:
+                    // 一括処理で読み込むファイルが変わるので、表示中のスペクトログラムを消す
+                    mpf.ClearSpectrogram();
                     setBusy(true);
                     statusLabel.Text = "一括処理を開始します。";
                     batchWorker.RunWorkerAsync();

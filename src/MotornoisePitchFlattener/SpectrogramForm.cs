@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Numerics;
@@ -238,6 +239,9 @@ namespace MotornoisePitchFlattener
         {
             settings.Width = Width;
             settings.Height = Height;
+            // Monoは今回代入していない設定を空で保存するので、すべての設定を代入し直してから保存する
+            foreach (SettingsProperty property in settings.Properties)
+                settings[property.Name] = settings[property.Name];
             settings.Save();
 
             // 手動で閉じた場合は隠すだけにして、再び表示できるようにする
