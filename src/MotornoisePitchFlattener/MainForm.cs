@@ -149,7 +149,7 @@ namespace MotornoisePitchFlattener
         private void saveWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             setBusy(false);
-            statusLabel.Text = e.Result + "に保存しました。";
+            statusLabel.Text = e.Result == null ? "保存に失敗しました。" : e.Result + "に保存しました。";
         }
 
         private void batchWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -340,6 +340,7 @@ namespace MotornoisePitchFlattener
                 // resolution the image carries.
                 g.DrawImage(tmp, pos, 0,1,tmp.Height);
             g.Dispose();
+            tmp.Dispose();
         }
         private void drawHorizontalXorLine(int pos)
         {
@@ -365,6 +366,7 @@ namespace MotornoisePitchFlattener
             Graphics g = Graphics.FromImage(this.bitmap);
                 g.DrawImage(tmp, 0, pos,tmp.Width,1);
             g.Dispose();
+            tmp.Dispose();
         }
     }
 }

@@ -278,7 +278,8 @@ namespace MotornoisePitchFlattener
             BackgroundWorker bw = (BackgroundWorker) sender;
 
             Modify(bw);
-            WaveSave(savePath);
+            if(!WaveSave(savePath))
+                return;
             
             if(addParamsToFileName)
             {

@@ -101,7 +101,9 @@ namespace MotornoisePitchFlattener
             lgb.InterpolationColors = cb;
             gl.FillRectangle(lgb, gl.VisibleClipBounds);
       
+            Image prev = pb.Image;
             pb.Image = b;
+            if (prev != null) prev.Dispose();
 
             lgb.Dispose();
             gl.Dispose();

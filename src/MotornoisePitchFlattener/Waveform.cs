@@ -70,12 +70,12 @@ namespace MotornoisePitchFlattener {
 
 									long dataPosition = fs.Position;
 									// Only the data position and size are recorded here; the
-									// sample bytes are skipped so any trailing chunks can still be
-									// parsed.
-									fs.Seek( size, SeekOrigin.Current );
+									// sample bytes and the pad byte of an odd-sized chunk are
+									// skipped so any trailing chunks can still be parsed.
+									fs.Seek( size + ( size & 1 ), SeekOrigin.Current );
 								}
 								else
-									fs.Seek( size, SeekOrigin.Current );
+									fs.Seek( size + ( size & 1 ), SeekOrigin.Current );
 							}
 						}
 						catch {
@@ -150,7 +150,7 @@ namespace MotornoisePitchFlattener {
 			this.rDataList = new List<short>();
 		}
 
-		public WaveContainer( string path ){
+		public WaveContainer( string path ) : this() {
 			this.Load( path );
 		}
 
@@ -197,7 +197,7 @@ namespace MotornoisePitchFlattener {
 		/// <summary>
 		/// Any supported input is converted to 16-bit stereo in memory; mono is duplicated into
 		/// both channels. Shows a message box and returns false on a bad tag, missing data chunk,
-		/// unsupported channel count or any exception.
+		/// unsupported channel count, format or bit depth, or any exception.
 		/// </summary>
 		public bool Load( string path ) {
 			WavHeader h = new WavHeader();
@@ -239,10 +239,10 @@ namespace MotornoisePitchFlattener {
 									h.dataSize = size;
 
 									dataChunkPosition = fs.Position;
-									fs.Seek( size, SeekOrigin.Current );
+									fs.Seek( size + ( size & 1 ), SeekOrigin.Current );
 								}
 								else
-									fs.Seek( size, SeekOrigin.Current );
+									fs.Seek( size + ( size & 1 ), SeekOrigin.Current );
 							}
 							if( dataChunkPosition != -1 )
 								fs.Seek( dataChunkPosition, SeekOrigin.Begin );
@@ -250,7 +250,7 @@ namespace MotornoisePitchFlattener {
 								MessageBox.Show( "ファイルの読み込みに失敗しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 								return false;
 							}
-							if( h.channels == 1 || h.channels == 2 ) {
+							if( ( h.channels == 1 || h.channels == 2 ) && ( h.format == 1 && ( h.bit == 8 || h.bit == 16 || h.bit == 24 || h.bit == 32 ) || h.format == 3 && ( h.bit == 32 || h.bit == 64 ) ) ) {
 								if( h.format == 1 ) {
 									if( h.bit == 8 ) {
 										// Frame count is dataSize divided by blockSize; with 8-bit
@@ -355,9 +355,9 @@ namespace MotornoisePitchFlattener {
 			// Forced to 16 because Save and Play write only the 16 basic fmt bytes, never the
 			// extension skipped on load.
 			this.header.fmtSize = 16;
-			this.UpdateHeader();
 			this.lDataList = l;
 			this.rDataList = r;
+			this.UpdateHeader();
 
 			return success;
 		}
@@ -480,12 +480,14 @@ namespace MotornoisePitchFlattener {
 		public MemoryStream GetMemoryStream() {
 			this.UpdateHeader();
 			MemoryStream dsm = new MemoryStream();
-			using( BinaryWriter bw = new BinaryWriter( dsm ) ) {
+			// leaveOpen keeps the returned stream usable after the writer is closed.
+			using( BinaryWriter bw = new BinaryWriter( dsm, Encoding.UTF8, true ) ) {
 				try{
 					this.createOutputBuffer( bw );
 					bw.Flush();
 				}
 				catch {
+					throw;
 				}
 				finally {
 					bw.Close();

@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using MotornoisePitchFlattener;
 using Xunit;
 
@@ -19,15 +21,17 @@ namespace MotornoisePitchFlattener.Tests
             return dir;
         }
 
-        public static void Write(string path, ushort format, ushort channels, ushort bits, byte[] data)
+        /// <summary>chunk, a whole chunk with its tag and size, goes between fmt and data.</summary>
+        public static void Write(string path, ushort format, ushort channels, ushort bits, byte[] data, byte[] chunk = null)
         {
+            chunk = chunk ?? new byte[0];
             using (BinaryWriter w = new BinaryWriter(File.Create(path)))
             {
                 ushort block = (ushort)(channels * bits / 8);
-                w.Write(new[] { 'R', 'I', 'F', 'F' }); w.Write(36 + data.Length);
+                w.Write(new[] { 'R', 'I', 'F', 'F' }); w.Write(36 + chunk.Length + data.Length);
                 w.Write(new[] { 'W', 'A', 'V', 'E', 'f', 'm', 't', ' ' }); w.Write(16);
                 w.Write(format); w.Write(channels); w.Write(44100); w.Write(44100 * block);
-                w.Write(block); w.Write(bits);
+                w.Write(block); w.Write(bits); w.Write(chunk);
                 w.Write(new[] { 'd', 'a', 't', 'a' }); w.Write(data.Length); w.Write(data);
             }
         }
@@ -59,6 +63,26 @@ namespace MotornoisePitchFlattener.Tests
             worker.RunWorkerAsync(argument);
             Assert.True(done.WaitOne(60000));
             Assert.Null(error);
+        }
+
+        /// <summary>Runs action while a timer closes the message boxes that it shows, and counts them.</summary>
+        public static int DismissingMessageBoxes(Action action)
+        {
+            int count = 0;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        f.Close();
+                        count++;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return count;
         }
 
         public static WaveModifier Expected(string source, int startFreq, int endFreq)

@@ -61,5 +61,59 @@ namespace MotornoisePitchFlattener.Tests
             Assert.Equal(16, wave.Header.bit);
             Assert.Equal(2, wave.Header.channels);
         }
+
+        [Fact]
+        public void OddSizedChunkBeforeDataIsSkippedWithItsPadByte()
+        {
+            string path = Path.Combine(TestWave.NewFolder(), "in.wav");
+            byte[] list = { (byte)'L', (byte)'I', (byte)'S', (byte)'T', 3, 0, 0, 0, (byte)'a', (byte)'b', (byte)'c', 0 };
+            TestWave.Write(path, 1, 1, 16, new byte[] { 0x34, 0x12, 0xCD, 0xAB }, list);
+            WaveContainer wave = new WaveContainer();
+            bool loaded = false;
+            Assert.Equal(0, TestWave.DismissingMessageBoxes(() => loaded = wave.Load(path)));
+            Assert.True(loaded);
+            Assert.Equal(new short[] { 0x1234, -21555 }, wave.LeftWaveData);
+        }
+
+        [Fact]
+        public void UnsupportedFormatIsRefusedWithAMessage()
+        {
+            string path = Path.Combine(TestWave.NewFolder(), "in.wav");
+            // WAVE_FORMAT_EXTENSIBLE
+            TestWave.Write(path, 0xFFFE, 2, 16, new byte[] { 1, 0, 2, 0 });
+            WaveContainer wave = new WaveContainer();
+            bool loaded = true;
+            Assert.Equal(1, TestWave.DismissingMessageBoxes(() => loaded = wave.Load(path)));
+            Assert.False(loaded);
+        }
+
+        [Fact]
+        public void PathConstructorLoadsTheFileOrLeavesAnEmptyWave()
+        {
+            string dir = TestWave.NewFolder();
+            string path = Path.Combine(dir, "in.wav");
+            TestWave.Write(path, 1, 2, 16, new byte[] { 1, 0, 2, 0, 3, 0, 4, 0 });
+            WaveModifier wave = new WaveModifier(path);
+            Assert.Equal(new short[] { 1, 3 }, wave.LeftWaveData);
+            Assert.Equal(8u, wave.Header.dataSize);
+
+            File.WriteAllText(Path.Combine(dir, "broken.wav"), "not a wave file");
+            WaveModifier broken = null;
+            Assert.Equal(1, TestWave.DismissingMessageBoxes(() => broken = new WaveModifier(Path.Combine(dir, "broken.wav"))));
+            Assert.Empty(broken.MakeLoop().LeftWaveData);
+        }
+
+        [Fact]
+        public void MemoryStreamHoldsTheSavedFile()
+        {
+            string path = Path.Combine(TestWave.NewFolder(), "out.wav");
+            WaveContainer wave = new WaveContainer(new WaveContainer().Header, new List<short> { 1, 2 }, new List<short> { 3, 4 });
+            wave.Save(path);
+            using (MemoryStream stream = wave.GetMemoryStream())
+            {
+                stream.Seek(0, SeekOrigin.Begin);
+                Assert.Equal(File.ReadAllBytes(path), new BinaryReader(stream).ReadBytes((int)stream.Length));
+            }
+        }
     }
 }
