@@ -108,8 +108,8 @@ namespace MotornoisePitchFlattener {
 			do {
 				if( this.lanczos == 0 ) {
 					// リニアリサイズ
-					this.lNewDataList.Add( ( short )( this.lDataList[front] + ( ( short )this.lDataList[front + 1] - this.lDataList[front] ) * ( i - front ) ) );
-					this.rNewDataList.Add( ( short )( this.rDataList[front] + ( ( short )this.rDataList[front + 1] - this.rDataList[front] ) * ( i - front ) ) );
+					this.lNewDataList.Add( ( short )( this.lDataList[front] + ( this.lDataList[front + 1] - this.lDataList[front] ) * ( i - front ) ) );
+					this.rNewDataList.Add( ( short )( this.rDataList[front] + ( this.rDataList[front + 1] - this.rDataList[front] ) * ( i - front ) ) );
 				}
 				else {
 					// Lanczo3,4の場合
@@ -146,8 +146,8 @@ namespace MotornoisePitchFlattener {
 			do {
 				if( this.lanczos == 0 ) {
 					// リニアリサイズ
-					this.lNewDataList.Add( ( short )( this.lDataList[front] + ( ( short )this.lDataList[front + 1] - this.lDataList[front] ) * ( i - front ) ) );
-					this.rNewDataList.Add( ( short )( this.rDataList[front] + ( ( short )this.rDataList[front + 1] - this.rDataList[front] ) * ( i - front ) ) );
+					this.lNewDataList.Add( ( short )( this.lDataList[front] + ( this.lDataList[front + 1] - this.lDataList[front] ) * ( i - front ) ) );
+					this.rNewDataList.Add( ( short )( this.rDataList[front] + ( this.rDataList[front + 1] - this.rDataList[front] ) * ( i - front ) ) );
 				}
 				else {
 					// Lanczo3,4の場合

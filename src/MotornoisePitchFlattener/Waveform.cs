@@ -534,8 +534,8 @@ namespace MotornoisePitchFlattener {
 			do {
 				if( lanczos == 0 ) {
 					// リニアリサイズ
-					lDataList.Add( ( short )( this.lDataList[front] + ( ( short )this.lDataList[front + 1] - this.lDataList[front] ) * ( i - front ) ) );
-					rDataList.Add( ( short )( this.rDataList[front] + ( ( short )this.rDataList[front + 1] - this.rDataList[front] ) * ( i - front ) ) );
+					lDataList.Add( ( short )( this.lDataList[front] + ( this.lDataList[front + 1] - this.lDataList[front] ) * ( i - front ) ) );
+					rDataList.Add( ( short )( this.rDataList[front] + ( this.rDataList[front + 1] - this.rDataList[front] ) * ( i - front ) ) );
 				}
 				else {
 					// Lanczo3,4の場合
@@ -588,8 +588,8 @@ namespace MotornoisePitchFlattener {
 				if( lanczos == 0 ) {
 					// リニアリサイズ
 					int front = ( int )timelist[j];
-					lDataArray[j] = ( short )( this.lDataList[front] + ( ( short )this.lDataList[front + 1] - this.lDataList[front] ) * ( timelist[j] - front ) );
-					rDataArray[j] = ( short )( this.rDataList[front] + ( ( short )this.rDataList[front + 1] - this.rDataList[front] ) * ( timelist[j] - front ) );
+					lDataArray[j] = ( short )( this.lDataList[front] + ( this.lDataList[front + 1] - this.lDataList[front] ) * ( timelist[j] - front ) );
+					rDataArray[j] = ( short )( this.rDataList[front] + ( this.rDataList[front + 1] - this.rDataList[front] ) * ( timelist[j] - front ) );
 				}
 				else {
 					// Lanczo3,4の場合
@@ -597,7 +597,7 @@ namespace MotornoisePitchFlattener {
 					rDataArray[j] = ( short )LanczosResample( timelist[j], this.rDataList, lanczos );
 				}
 				if( j % 100 == 0 )
-					bw.ReportProgress( ( int )( ( double )j / ( double )count * 100.0 ) );
+					bw.ReportProgress( ( int )( ( double )j / count * 100.0 ) );
 			}
 
 			bw.ReportProgress( 100 );
