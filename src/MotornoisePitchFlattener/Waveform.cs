@@ -68,10 +68,9 @@ namespace MotornoisePitchFlattener {
 									this.dataID = tagID;
 									this.dataSize = size;
 
-									long dataPosition = fs.Position;
-									// Only the data position and size are recorded here; the
-									// sample bytes and the pad byte of an odd-sized chunk are
-									// skipped so any trailing chunks can still be parsed.
+									// Only the data size is recorded here; the sample bytes and
+									// the pad byte of an odd-sized chunk are skipped so any
+									// trailing chunks can still be parsed.
 									fs.Seek( size + ( size & 1 ), SeekOrigin.Current );
 								}
 								else
