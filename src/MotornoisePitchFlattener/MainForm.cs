@@ -49,7 +49,7 @@ namespace MotornoisePitchFlattener
             mpf.Loop = loopCheckBox.Checked;
             mpf.AddParamsToFileName = addParamsCheckBox.Checked;
             mpf.IgnoreOverwriteConfirm = ignoreOverwriteCheckBox.Checked;
-            mpf.NotUseSaveDilog = notUseSaveDialogCheckBox.Checked;
+            mpf.NotUseSaveDialog = notUseSaveDialogCheckBox.Checked;
         }
 
         private void setBusy(bool busy)

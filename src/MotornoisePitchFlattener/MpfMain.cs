@@ -36,7 +36,7 @@ namespace MotornoisePitchFlattener
         bool loop;
         bool addParamsToFileName;
         bool notConfirmOverwrite;
-        bool notUseSaveDilog;
+        bool notUseSaveDialog;
         
         public int StartFreq
         {
@@ -73,9 +73,9 @@ namespace MotornoisePitchFlattener
             set { notConfirmOverwrite = value; }
         }
         
-        public bool NotUseSaveDilog
+        public bool NotUseSaveDialog
         {
-            set { notUseSaveDilog = value; }
+            set { notUseSaveDialog = value; }
         }
         
         public MpfMain(Form1 owner)
