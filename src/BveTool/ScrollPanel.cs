@@ -19,17 +19,17 @@ namespace BveTool
 			if( Control.ModifierKeys == Keys.Shift )
 			{
 				// Shift with the wheel scrolls sideways. The position getter returns negative
-				// offsets, hence the sign flips. One notch (120) moves increment times the system
+				// offsets, hence the sign flips. One notch moves increment times the system
 				// scroll-lines setting.
 				AutoScrollPosition = new Point(
-					-AutoScrollPosition.X - ( increment * e.Delta / 120 ) * SystemInformation.MouseWheelScrollLines,
+					-AutoScrollPosition.X - ( increment * e.Delta / SystemInformation.MouseWheelScrollDelta ) * SystemInformation.MouseWheelScrollLines,
 					-AutoScrollPosition.Y );
 			}
 			else if( Control.ModifierKeys == Keys.None )
 			{
 				AutoScrollPosition = new Point(
 					-AutoScrollPosition.X,
-					-AutoScrollPosition.Y - ( increment * e.Delta / 120 ) * SystemInformation.MouseWheelScrollLines );
+					-AutoScrollPosition.Y - ( increment * e.Delta / SystemInformation.MouseWheelScrollDelta ) * SystemInformation.MouseWheelScrollLines );
 			}
 		}
         
