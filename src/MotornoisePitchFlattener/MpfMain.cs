@@ -405,7 +405,7 @@ namespace MotornoisePitchFlattener
                 // The name encodes the octave difference as whole part and thousandths, e.g. 1.25
                 // gives "1-250" and -0.25 gives "-0-250".
                 int octave = (int)currentParams.OctaveDiff;
-                int triCent = (int) ( Math.Abs(currentParams.OctaveDiff) % 1 * 1000);
+                int thousandths = (int) ( Math.Abs(currentParams.OctaveDiff) % 1 * 1000);
                 
                 string appendString = "";
                 // Between -1 and 0 the integer part is 0 and loses its sign, so the minus is added
@@ -413,7 +413,7 @@ namespace MotornoisePitchFlattener
                 if(currentParams.OctaveDiff < 0 && currentParams.OctaveDiff > -1)
                     appendString += "-";
                 
-                appendString = appendString + octave.ToString() + "-" +  triCent.ToString("000");
+                appendString = appendString + octave.ToString() + "-" +  thousandths.ToString("000");
                 name = Path.GetDirectoryName(path) + "\\" + Path.GetFileNameWithoutExtension(path) + "_flat_" + appendString + Path.GetExtension(path);
             }
             else

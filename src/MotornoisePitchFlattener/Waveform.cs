@@ -478,9 +478,9 @@ namespace MotornoisePitchFlattener {
 
 		public MemoryStream GetMemoryStream() {
 			this.UpdateHeader();
-			MemoryStream dsm = new MemoryStream();
+			MemoryStream stream = new MemoryStream();
 			// leaveOpen keeps the returned stream usable after the writer is closed.
-			using( BinaryWriter bw = new BinaryWriter( dsm, Encoding.UTF8, true ) ) {
+			using( BinaryWriter bw = new BinaryWriter( stream, Encoding.UTF8, true ) ) {
 				try{
 					this.createOutputBuffer( bw );
 					bw.Flush();
@@ -492,7 +492,7 @@ namespace MotornoisePitchFlattener {
 					bw.Close();
 				}
 			}
-			return dsm;
+			return stream;
 		}
 	}
 
